@@ -1370,4 +1370,479 @@ namespace AutoMate.Constructs.v11
 		Http = 1
 	}
 	#endregion
+
+	#region IPFilterType
+	/**
+	 * Enum:    IPFilterType
+	 */
+	public enum IPFilterType
+	{
+		/// <summary>Connections from matching addresses are refused</summary>
+		Deny = 0,
+		/// <summary>Only connections from matching addresses are accepted</summary>
+		Allow = 1
+	}
+	#endregion
+
+	#region ImportConflictType
+	/**
+	 * Enum:    ImportConflictType
+	 */
+	public enum ImportConflictType
+	{
+		/// <summary>The imported item does not clash with an existing one</summary>
+		NoConflict = 0
+	}
+	#endregion
+
+	#region LinkLayouts
+	/**
+	 * Enum:    LinkLayouts
+	 */
+	public enum LinkLayouts
+	{
+		/// <summary>Links are drawn with bends</summary>
+		Bent = 0
+	}
+	#endregion
+
+	#region LinkType
+	/**
+	 * Enum:    LinkType
+	 */
+	public enum LinkType
+	{
+		/// <summary>Link type not set</summary>
+		Undefined = 0
+	}
+	#endregion
+
+	#region LogDatabaseTrimType
+	/**
+	 * Enum:    LogDatabaseTrimType
+	 */
+	public enum LogDatabaseTrimType
+	{
+		/// <summary>The log database is not trimmed</summary>
+		NoTrim = 0,
+		/// <summary>The log database is trimmed by age in days</summary>
+		DailyBaseTrim = 1
+	}
+	#endregion
+
+	#region MonthlyScheduleDay
+	/**
+	 * Enum:    MonthlyScheduleDay
+	 */
+	public enum MonthlyScheduleDay
+	{
+		/// <summary>A numbered day of the month</summary>
+		Day = 0
+	}
+	#endregion
+
+	#region OnErrorActions
+	/**
+	 * Enum:    OnErrorActions
+	 */
+	public enum OnErrorActions
+	{
+		/// <summary>Continue after an error</summary>
+		Continue = 0
+	}
+	#endregion
+
+	#region PasteConflictState_t
+	/**
+	 * Enum:    PasteConflictState_t
+	 */
+	public enum PasteConflictState_t
+	{
+		/// <summary>No conflict handling chosen yet</summary>
+		NotSet = 0
+	}
+	#endregion
+
+	#region PerformanceCounter
+	/**
+	 * Enum:    PerformanceCounter
+	 */
+	public enum PerformanceCounter
+	{
+		/// <summary>Available bytes of memory</summary>
+		AvailableBytes = 0
+	}
+	#endregion
+
+	#region PerformanceObject
+	/**
+	 * Enum:    PerformanceObject
+	 */
+	public enum PerformanceObject
+	{
+		/// <summary>Memory</summary>
+		Memory = 0
+	}
+	#endregion
+
+	#region PerformanceOperator
+	/**
+	 * Enum:    PerformanceOperator
+	 */
+	public enum PerformanceOperator
+	{
+		/// <summary>The counter is below the amount</summary>
+		Below = 0
+	}
+	#endregion
+
+	#region PriorityAction
+	/**
+	 * Enum:    PriorityAction
+	 */
+	public enum PriorityAction
+	{
+		/// <summary>Queue the item</summary>
+		Queue = 0
+	}
+	#endregion
+
+	#region ProxyType
+	/**
+	 * Enum:    ProxyType
+	 */
+	public enum ProxyType
+	{
+		/// <summary>No proxy</summary>
+		None = 0
+	}
+	#endregion
+
+	#region ResultType
+	/**
+	 * Enum:    ResultType
+	 */
+	public enum ResultType
+	{
+		/// <summary>Default result</summary>
+		Default = 0
+	}
+	#endregion
+
+	#region RoleType
+	/**
+	 * Enum:    RoleType
+	 */
+	public enum RoleType
+	{
+		/// <summary>Developer</summary>
+		Developer = 0
+	}
+	#endregion
+
+	#region RunAsUser
+	/**
+	 * Enum:    RunAsUser
+	 */
+	public enum RunAsUser
+	{
+		/// <summary>Run as the logged on user</summary>
+		LoggedonUser = 0,
+		/// <summary>Do not run</summary>
+		DoNotRun = 1
+	}
+	#endregion
+
+	#region RunResult
+	/**
+	 * Enum:    RunResult
+	 */
+	public enum RunResult
+	{
+		/// <summary>No result yet</summary>
+		Undefined = 0
+	}
+	#endregion
+
+	#region RunTaskResult_t
+	/**
+	 * Enum:    RunTaskResult_t
+	 */
+	public enum RunTaskResult_t
+	{
+		/// <summary>No run result recorded yet</summary>
+		Unknown = 0
+	}
+	#endregion
+
+	#region ScheduleType
+	/**
+	 * Enum:    ScheduleType
+	 */
+	public enum ScheduleType
+	{
+		/// <summary>Specific dates</summary>
+		Specific = 0
+	}
+	#endregion
+
+	#region Security
+	/**
+	 * Enum:    Security
+	 */
+	public enum Security
+	{
+		/// <summary>No transport security</summary>
+		None = 0
+	}
+	#endregion
+
+	#region SubsetErrorCauses
+	/**
+	 * Enum:    SubsetErrorCauses
+	 */
+	public enum SubsetErrorCauses
+	{
+		/// <summary>Any error</summary>
+		AnyErrors = 0
+	}
+	#endregion
+
+	#region TaskFailureAction
+	/**
+	 * Enum:    TaskFailureAction
+	 */
+	public enum TaskFailureAction
+	{
+		/// <summary>Fail the task</summary>
+		Fail = 0
+	}
+	#endregion
+
+	#region TaskIsolationOverrideType
+	/**
+	 * Enum:    TaskIsolationOverrideType
+	 */
+	public enum TaskIsolationOverrideType
+	{
+		/// <summary>Use the default isolation</summary>
+		Default = 0
+	}
+	#endregion
+
+	#region TaskServiceAuditEventType_t
+	/**
+	 * Enum:    TaskServiceAuditEventType_t
+	 */
+	public enum TaskServiceAuditEventType_t
+	{
+		/// <summary>Event type not set</summary>
+		Unknown = 0
+	}
+	#endregion
+
+	#region TaskServiceEventLogType_t
+	/**
+	 * Enum:    TaskServiceEventLogType_t
+	 */
+	public enum TaskServiceEventLogType_t
+	{
+		/// <summary>Log type not set</summary>
+		Unknown = 0,
+		/// <summary>System event</summary>
+		System = 1,
+		/// <summary>Task event</summary>
+		Task = 2,
+		/// <summary>Audit event</summary>
+		Audit = 3
+	}
+	#endregion
+
+	#region TaskServiceMessageOriginType_t
+	/**
+	 * Enum:    TaskServiceMessageOriginType_t
+	 */
+	public enum TaskServiceMessageOriginType_t
+	{
+		/// <summary>Origin not known</summary>
+		Unknown = 0
+	}
+	#endregion
+
+	#region TaskServiceMessageSubType_t
+	/**
+	 * Enum:    TaskServiceMessageSubType_t
+	 */
+	public enum TaskServiceMessageSubType_t
+	{
+		/// <summary>Sub type not set</summary>
+		Undefined = 0
+	}
+	#endregion
+
+	#region TaskServiceMessageType_t
+	/**
+	 * Enum:    TaskServiceMessageType_t
+	 */
+	public enum TaskServiceMessageType_t
+	{
+		/// <summary>Message type not set</summary>
+		Undefined = 0
+	}
+	#endregion
+
+	#region TaskServiceOperationResult_t
+	/**
+	 * Enum:    TaskServiceOperationResult_t
+	 */
+	public enum TaskServiceOperationResult_t
+	{
+		/// <summary>Result not known</summary>
+		TaskServiceOperationResult_Unknown = 0
+	}
+	#endregion
+
+	#region TaskServiceSystemEventType_t
+	/**
+	 * Enum:    TaskServiceSystemEventType_t
+	 */
+	public enum TaskServiceSystemEventType_t
+	{
+		/// <summary>Event type not set</summary>
+		Unknown = 0
+	}
+	#endregion
+
+	#region TaskServiceTaskEventType_t
+	/**
+	 * Enum:    TaskServiceTaskEventType_t
+	 */
+	public enum TaskServiceTaskEventType_t
+	{
+		/// <summary>Event type not set</summary>
+		Unknown = 0
+	}
+	#endregion
+
+	#region TimeMeasure
+	/**
+	 * Enum:    TimeMeasure
+	 */
+	public enum TimeMeasure
+	{
+		/// <summary>Seconds</summary>
+		Seconds = 0,
+		/// <summary>Minutes</summary>
+		Minutes = 1
+	}
+	#endregion
+
+	#region TriggerType
+	/**
+	 * Enum:    TriggerType
+	 */
+	public enum TriggerType
+	{
+		/// <summary>Trigger type not set</summary>
+		Undefined = 0,
+		/// <summary>Email</summary>
+		Email = 1,
+		/// <summary>Performance</summary>
+		Performance = 2,
+		/// <summary>Time</summary>
+		Time = 3,
+		/// <summary>WMI</summary>
+		WMI = 4,
+		/// <summary>Window</summary>
+		Window = 5,
+		/// <summary>Event log</summary>
+		EventLog = 6,
+		/// <summary>File</summary>
+		File = 7,
+		/// <summary>Idle</summary>
+		Idle = 8,
+		/// <summary>Key</summary>
+		Key = 9,
+		/// <summary>Process</summary>
+		Process = 10,
+		/// <summary>Service</summary>
+		Service = 11,
+		/// <summary>SNMP</summary>
+		SNMP = 12,
+		/// <summary>Startup</summary>
+		Startup = 13,
+		/// <summary>Database</summary>
+		Database = 14,
+		/// <summary>SharePoint</summary>
+		SharePoint = 15
+	}
+	#endregion
+
+	#region VariableType
+	/**
+	 * Enum:    VariableType
+	 */
+	public enum VariableType
+	{
+		/// <summary>Type taken from the value</summary>
+		Auto = 0
+	}
+	#endregion
+
+	#region VersioningBehavior
+	/**
+	 * Enum:    VersioningBehavior
+	 */
+	public enum VersioningBehavior
+	{
+		/// <summary>No versions are kept</summary>
+		NoVersioning = 0
+	}
+	#endregion
+
+	#region WebDavAuthentication
+	/**
+	 * Enum:    WebDavAuthentication
+	 */
+	public enum WebDavAuthentication
+	{
+		/// <summary>No authentication</summary>
+		None = 0
+	}
+	#endregion
+
+	#region WindowAction
+	/**
+	 * Enum:    WindowAction
+	 */
+	public enum WindowAction
+	{
+		/// <summary>The window opens</summary>
+		Open = 0
+	}
+	#endregion
+
+	#region WorkFlowItemExecutionStatus
+	/**
+	 * Enum:    WorkFlowItemExecutionStatus
+	 */
+	public enum WorkFlowItemExecutionStatus
+	{
+		/// <summary>Status not known</summary>
+		Unknown = 0,
+		/// <summary>The item type cannot run</summary>
+		NotSupported = 1
+	}
+	#endregion
+
+	#region WorkflowFailureAction
+	/**
+	 * Enum:    WorkflowFailureAction
+	 */
+	public enum WorkflowFailureAction
+	{
+		/// <summary>Fail the workflow</summary>
+		Fail = 0
+	}
+	#endregion
 }

@@ -68,14 +68,14 @@ namespace AutoMate.Constructs.v11
             set { m_TotalRAM = value; }
         }
 
-        private PerformanceCounter m_TotalCPUCounter = null;
-        public PerformanceCounter TotalCPUCounter
+        private System.Diagnostics.PerformanceCounter m_TotalCPUCounter = null;
+        public System.Diagnostics.PerformanceCounter TotalCPUCounter
         {
             set { m_TotalCPUCounter = value; }
         }
 
-        private PerformanceCounter m_FreeRAMCounter = null;
-        public PerformanceCounter FreeRAMCounter
+        private System.Diagnostics.PerformanceCounter m_FreeRAMCounter = null;
+        public System.Diagnostics.PerformanceCounter FreeRAMCounter
         {
             set { m_FreeRAMCounter = value; }
         }
@@ -160,18 +160,18 @@ namespace AutoMate.Constructs.v11
             }
         }
 
-        public static PerformanceCounter InitTotalCPUCounter()
+        public static System.Diagnostics.PerformanceCounter InitTotalCPUCounter()
         {
-            PerformanceCounter perfCounter = null;
+            System.Diagnostics.PerformanceCounter perfCounter = null;
             try
             {
                 // If the "Processor" category cannot be opened, the "Processor Information"
                 // category is tried; an exception from that second attempt is not caught.
-                perfCounter = new PerformanceCounter("Processor", "% Processor Time", "_Total");
+                perfCounter = new System.Diagnostics.PerformanceCounter("Processor", "% Processor Time", "_Total");
             }
             catch (Exception)
             {
-                perfCounter = new PerformanceCounter("Processor Information", "% Processor Time", "_Total");
+                perfCounter = new System.Diagnostics.PerformanceCounter("Processor Information", "% Processor Time", "_Total");
             }
             // The first NextValue call on a rate counter always yields 0; calling it here means
             // the first GatherMetrics reading is a real sample.
@@ -180,9 +180,9 @@ namespace AutoMate.Constructs.v11
             return perfCounter;
         }
 
-        public static PerformanceCounter InitFreeRAMCounter()
+        public static System.Diagnostics.PerformanceCounter InitFreeRAMCounter()
         {
-            PerformanceCounter perfFreeRAMCounter = null;
+            System.Diagnostics.PerformanceCounter perfFreeRAMCounter = null;
 
             return perfFreeRAMCounter;
         }
@@ -265,7 +265,7 @@ namespace AutoMate.Constructs.v11
 
             // Counters are looked up by process name, so with several processes of the same name
             // the unsuffixed instance is read.
-            var workingSetCounter = new PerformanceCounter("Process", "Working Set", process.ProcessName);
+            var workingSetCounter = new System.Diagnostics.PerformanceCounter("Process", "Working Set", process.ProcessName);
             WorkingSet = workingSetCounter.RawValue / KILOBYTE;
             workingSetCounter.Dispose();
 
@@ -273,14 +273,14 @@ namespace AutoMate.Constructs.v11
             // "Private Bytes" is used instead, so PrivateMemory may hold either measure, in KB.
             try
             {
-                var privateWorkingSetCounter = new PerformanceCounter("Process", "Working Set - Private", process.ProcessName);
+                var privateWorkingSetCounter = new System.Diagnostics.PerformanceCounter("Process", "Working Set - Private", process.ProcessName);
                 PrivateMemory = privateWorkingSetCounter.RawValue / KILOBYTE;
                 privateWorkingSetCounter.Dispose();
             }
             catch (InvalidOperationException)
             {
                 //try fallback
-                var privateBytesCounter = new PerformanceCounter("Process", "Private Bytes", process.ProcessName);
+                var privateBytesCounter = new System.Diagnostics.PerformanceCounter("Process", "Private Bytes", process.ProcessName);
                 PrivateMemory = privateBytesCounter.RawValue / KILOBYTE;
                 privateBytesCounter.Dispose();
             }

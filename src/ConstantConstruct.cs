@@ -133,7 +133,7 @@ namespace AutoMate.Constructs.v11
 				// A hidden value is stored as "0" plus the encrypted text, and hidden takes
 				// precedence over Encrypted. If encryption fails, the clear text is returned with
 				// no flag.
-				if (sm.EncryptAutoMateString(m_ClearTextValue, "The constant is already in use", out sConstantValue ))
+				if (sm.EncryptAutoMateString(m_ClearTextValue, "The constant is already in use", ref sConstantValue ))
 					sConstantValue = "0" + sConstantValue;
 			}
 			else
@@ -142,7 +142,7 @@ namespace AutoMate.Constructs.v11
 				{
 					// An encrypted value is stored as "1" plus the encrypted text. A value with
 					// neither flag set is returned as the clear text with no prefix.
-					if (sm.EncryptAutoMateString(m_ClearTextValue, "The constant contains invalid characters", out sConstantValue ))
+					if (sm.EncryptAutoMateString(m_ClearTextValue, "The constant contains invalid characters", ref sConstantValue ))
 						sConstantValue = "1" + sConstantValue;
 				}
 			}
@@ -174,8 +174,8 @@ namespace AutoMate.Constructs.v11
 				if (value[0] == '0')
 				{
 					// hidden
-					string sdecryptValue;
-					if (sm.DecryptAutoMateString(valueWithoutFlag, "The constant is already in use",true, out sdecryptValue))
+					string sdecryptValue = string.Empty;
+					if (sm.DecryptAutoMateString(valueWithoutFlag, "The constant is already in use",true, ref sdecryptValue))
 					{
 						// Hidden implies Encrypted, so both flags are set for a "0" value.
 						m_Hidden = true;
@@ -186,8 +186,8 @@ namespace AutoMate.Constructs.v11
 				else if (value[0] == '1')
 				{
 					// encrypted
-					string sdecryptValue;
-					if (sm.DecryptAutoMateString(valueWithoutFlag, "The constant contains invalid characters", true, out sdecryptValue))
+					string sdecryptValue = string.Empty;
+					if (sm.DecryptAutoMateString(valueWithoutFlag, "The constant contains invalid characters", true, ref sdecryptValue))
 					{
 						m_Hidden = false;
 						m_Encrypted = true;

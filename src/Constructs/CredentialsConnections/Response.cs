@@ -1,5 +1,4 @@
 using System.Runtime.Serialization;
-using AutoMate.Constructs.v11.Constructs.Variable;
 
 namespace AutoMate.Constructs.v11.Constructs.CredentialsConnections
 {

@@ -17,14 +17,14 @@ using System.Runtime.Serialization;
 using System.Net.Mail;
 using System.Net.Sockets;
 using AutoMate.Utilities.v11;
-using AutoMate.Resources.Constructs.v11;
 using Newtonsoft.Json;
 using System.Linq;
-using AutoMate.Utilities.UI.Controls;
 
 
 namespace AutoMate.TaskBuilder.Constructs
 {
+    using AutoMate.Constructs.v11;
+
     public class InterpreterSettingsConstruct : TaskServicePreferencesConstruct, IDisposable
     {
         public void Dispose()
@@ -399,15 +399,15 @@ namespace AutoMate.Constructs.v11
     [KnownType(typeof(EmailTriggerConstruct))]
     [KnownType(typeof(IdleTriggerConstruct))]
     [KnownType(typeof(KeyTriggerConstruct))]
-    [KnownType(typeof(PerformanceTriggerConstruct))]
+    [KnownType(typeof(WMIPerformanceTriggerConstruct))]
     [KnownType(typeof(ProcessTriggerConstruct))]
-    [KnownType(typeof(ScheduleTriggerConstruct))]
+    [KnownType(typeof(TimeTriggerConstruct))]
     [KnownType(typeof(ServiceTriggerConstruct))]
     [KnownType(typeof(SNMPTriggerConstruct))]
-    [KnownType(typeof(PerformanceTriggerConstruct))]
+    [KnownType(typeof(WMIPerformanceTriggerConstruct))]
     [KnownType(typeof(WindowTriggerConstruct))]
     [KnownType(typeof(StartupTriggerConstruct))]
-    [KnownType(typeof(ScheduleTriggerConstruct))]
+    [KnownType(typeof(TimeTriggerConstruct))]
     [KnownType(typeof(WMITriggerConstruct))]
     [KnownType(typeof(DatabaseTriggerConstruct))]
     [KnownType(typeof(SharePointTriggerConstruct))]
