@@ -182,7 +182,8 @@ namespace AutoMate.Constructs.v11
 
         public static System.Diagnostics.PerformanceCounter InitFreeRAMCounter()
         {
-            System.Diagnostics.PerformanceCounter perfFreeRAMCounter = null;
+            // GatherMetrics reads the free RAM only while this counter is assigned.
+            System.Diagnostics.PerformanceCounter perfFreeRAMCounter = new System.Diagnostics.PerformanceCounter("Memory", "Available Bytes");
 
             return perfFreeRAMCounter;
         }
@@ -263,27 +264,11 @@ namespace AutoMate.Constructs.v11
                     p.Dispose();
                 });
 
-            // Counters are looked up by process name, so with several processes of the same name
-            // the unsuffixed instance is read.
-            var workingSetCounter = new System.Diagnostics.PerformanceCounter("Process", "Working Set", process.ProcessName);
-            WorkingSet = workingSetCounter.RawValue / KILOBYTE;
-            workingSetCounter.Dispose();
-
-            // When "Working Set - Private" is unavailable and throws InvalidOperationException,
-            // "Private Bytes" is used instead, so PrivateMemory may hold either measure, in KB.
-            try
-            {
-                var privateWorkingSetCounter = new System.Diagnostics.PerformanceCounter("Process", "Working Set - Private", process.ProcessName);
-                PrivateMemory = privateWorkingSetCounter.RawValue / KILOBYTE;
-                privateWorkingSetCounter.Dispose();
-            }
-            catch (InvalidOperationException)
-            {
-                //try fallback
-                var privateBytesCounter = new System.Diagnostics.PerformanceCounter("Process", "Private Bytes", process.ProcessName);
-                PrivateMemory = privateBytesCounter.RawValue / KILOBYTE;
-                privateBytesCounter.Dispose();
-            }
+            // Read from the process itself, in KB: the working set and the private bytes. The
+            // "Process" counters are keyed by process name on Windows but by process ID under
+            // Mono, where a name gives 0.
+            WorkingSet = process.WorkingSet64 / KILOBYTE;
+            PrivateMemory = process.PrivateMemorySize64 / KILOBYTE;
 
             HandleCount = process.HandleCount;
 
