@@ -15,27 +15,25 @@ namespace Constructs.Tests
 		{
 			ServerPropertiesConstruct server = new ServerPropertiesConstruct { ConnectionString = "Data Source=db;Password=pw;" };
 			server.SqlConnectionConstants.Add(new ConstantConstruct { Name = "sql", ClearTextValue = "Server=x;" });
-			EmailServerConstruct mail = server.ConfigurationConstruct.EmailServer;
-			mail.Password = "p1";
-			mail.Passphrase = "p2";
-			mail.ProxyPassword = "p3";
-			mail.ClientID = "p4";
-			mail.ClientSecret = "p5";
-			mail.TenantID = "p6";
+			server.ConfigurationConstruct.EmailServer = NewEmailServer();
+			System.Func<string[]> fields = () => new[] { server.ConnectionString, ((ConstantConstruct)server.SqlConnectionConstants[0]).ClearTextValue }
+				.Concat(MailFields(server.ConfigurationConstruct.EmailServer)).ToArray();
+			string[] clear = fields();
 
 			TransportHelper.SecureServerPropertiesContruct(server);
-
-			string[] secured = { server.ConnectionString, ((ConstantConstruct)server.SqlConnectionConstants[0]).ClearTextValue, mail.Password, mail.Passphrase, mail.ProxyPassword, mail.ClientID, mail.ClientSecret, mail.TenantID };
-			Assert.DoesNotContain("Data Source=db;Password=pw;", secured);
-			Assert.DoesNotContain("Server=x;", secured);
-			Assert.DoesNotContain("p1", secured);
-			Assert.DoesNotContain("p6", secured);
-
+			Assert.Empty(fields().Intersect(clear));
 			TransportHelper.SecureServerPropertiesContruct(server, true);
+			Assert.Equal(clear, fields());
+		}
 
-			Assert.Equal("Data Source=db;Password=pw;", server.ConnectionString);
-			Assert.Equal("Server=x;", ((ConstantConstruct)server.SqlConnectionConstants[0]).ClearTextValue);
-			Assert.Equal(new[] { "p1", "p2", "p3", "p4", "p5", "p6" }, new[] { mail.Password, mail.Passphrase, mail.ProxyPassword, mail.ClientID, mail.ClientSecret, mail.TenantID });
+		private static EmailServerConstruct NewEmailServer()
+		{
+			return new EmailServerConstruct { Password = "m1", Passphrase = "m2", ProxyPassword = "m3", ClientID = "m4", ClientSecret = "m5", TenantID = "m6" };
+		}
+
+		private static string[] MailFields(EmailServerConstruct mail)
+		{
+			return new[] { mail.Password, mail.Passphrase, mail.ProxyPassword, mail.ClientID, mail.ClientSecret, mail.TenantID };
 		}
 
 		[Fact]
@@ -65,21 +63,14 @@ namespace Constructs.Tests
 				ProxyHost = "proxy", ProxyUserID = "puser", ProxyPassword = "ppw",
 			};
 			agent.SqlConnectionConstants.Add(new ConstantConstruct { ClearTextValue = "Server=x;" });
-			EmailServerConstruct mail = agent.ConfigurationConstruct.EmailServer;
-			mail.Password = "m1";
-			mail.Passphrase = "m2";
-			mail.ProxyPassword = "m3";
-			mail.ClientID = "m4";
-			mail.ClientSecret = "m5";
-			mail.TenantID = "m6";
+			agent.ConfigurationConstruct.EmailServer = NewEmailServer();
 			return agent;
 		}
 
 		private static string[] Fields(AgentPropertiesConstruct agent)
 		{
-			EmailServerConstruct mail = agent.ConfigurationConstruct.EmailServer;
 			return new[] { agent.DefaultRunAsDomain, agent.DefaultRunAsUserName, agent.DefaultRunAsPassword, agent.ProxyHost, agent.ProxyUserID, agent.ProxyPassword,
-				((ConstantConstruct)agent.SqlConnectionConstants[0]).ClearTextValue, mail.Password, mail.Passphrase, mail.ProxyPassword, mail.ClientID, mail.ClientSecret, mail.TenantID };
+				((ConstantConstruct)agent.SqlConnectionConstants[0]).ClearTextValue }.Concat(MailFields(agent.ConfigurationConstruct.EmailServer)).ToArray();
 		}
 
 		[Fact]
@@ -113,8 +104,7 @@ namespace Constructs.Tests
 			TransportHelper.SecureAgentPropertiesContruct(agent);
 			TransportHelper.SecureAgentPropertiesContruct(agent, true);
 
-			EmailServerConstruct mail = agent.ConfigurationConstruct.EmailServer;
-			Assert.Equal(new[] { "m1", null, "m3", "m4", "m5", "m6" }, new[] { mail.Password, mail.Passphrase, mail.ProxyPassword, mail.ClientID, mail.ClientSecret, mail.TenantID });
+			Assert.Equal(new[] { "m1", null, "m3", "m4", "m5", "m6" }, MailFields(agent.ConfigurationConstruct.EmailServer));
 			Assert.Equal(string.Empty, agent.ProxyHost);
 			// The run-as fields have no such check: two encryptions need two decryptions.
 			Assert.NotEqual("dom", agent.DefaultRunAsDomain);
