@@ -43,7 +43,7 @@ namespace Constructs.Tests
 		[Fact]
 		public void TaskFolderConstantAndUserRoundTripThroughXml()
 		{
-			TaskConstruct task = new TaskConstruct { Name = "Report", AML = "<AMSHOWDIALOG />", Notes = "n", Enabled = false };
+			TaskConstruct task = new TaskConstruct { Name = "Report", AML = "<STEP />", Notes = "n", Enabled = false };
 			task.TaskProperties = new TaskPropertiesConstruct { MaxTaskInstances = 4, LogonUsername = "svc" };
 			FolderConstruct folder = new FolderConstruct { Name = "Reports", ParentID = "{root}" };
 			ConstantConstruct constant = new ConstantConstruct { Name = "pw", ClearTextValue = "hush", Hidden = true, Comment = "c" };
@@ -54,7 +54,7 @@ namespace Constructs.Tests
 			ConstantConstruct constantCopy = (ConstantConstruct)new ConstantConstruct().DeserializeFromXml(constant.SerializeToXml());
 			UserConstruct userCopy = (UserConstruct)new UserConstruct().DeserializeFromXml(user.SerializeToXml());
 
-			Assert.Equal(new object[] { task.ID, "Report", "<AMSHOWDIALOG />", "n", false, 4, "svc" },
+			Assert.Equal(new object[] { task.ID, "Report", "<STEP />", "n", false, 4, "svc" },
 				new object[] { taskCopy.ID, taskCopy.Name, taskCopy.AML, taskCopy.Notes, taskCopy.Enabled, taskCopy.TaskProperties.MaxTaskInstances, taskCopy.TaskProperties.LogonUsername });
 			Assert.Equal(new object[] { folder.ID, "Reports", "{root}", ConstructType.Folder }, new object[] { folderCopy.ID, folderCopy.Name, folderCopy.ParentID, folderCopy.Type });
 			Assert.Equal(new object[] { "pw", "hush", true, false, "c" }, new object[] { constantCopy.Name, constantCopy.ClearTextValue, constantCopy.Hidden, constantCopy.Encrypted, constantCopy.Comment });

@@ -9,8 +9,8 @@ namespace AutoMate.Utilities.v11
 	/// Encrypts the secrets the constructs store (passwords, connection strings, constant values)
 	/// with AES-256 in CBC mode and an HMAC-SHA256 tag. Encrypted text is a marker followed by the
 	/// Base64 of IV, cipher text and tag, so the IsStringEncrypted checks can tell it from plain
-	/// text. The MostAdvanced methods use one fixed key; the AutoMateString methods also put an
-	/// object ID into the key, so text encrypted for one ID does not decrypt with another.
+	/// text. The MostAdvanced methods use one fixed key; the methods that take an object ID put it
+	/// into the key as well, so text encrypted for one ID does not decrypt with another.
 	/// </summary>
 	public class StringManager
 	{
