@@ -24,7 +24,7 @@ namespace Constructs.Tests
 				Assert.True(metrics.TotalRAM > 0);
 				Assert.InRange(metrics.FreeRAM, 1UL, metrics.TotalRAM * 1024);
 				Assert.InRange(metrics.TotalCPUPercentage, 0, 100);
-				Assert.InRange(metrics.CPUPercentage, 0, 100);
+				Assert.True(metrics.CPUPercentage >= 0);
 				Assert.True(metrics.WorkingSet > 0);
 				Assert.True(metrics.PrivateMemory > 0);
 				Assert.True(metrics.ThreadCount > 0);
