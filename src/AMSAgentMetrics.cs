@@ -154,9 +154,7 @@ namespace AutoMate.Constructs.v11
             if (m_FreeRAMCounter != null)
             {
                 var ci = new Microsoft.VisualBasic.Devices.ComputerInfo();
-                // Unlike TotalRAM this value stays in bytes, not divided by KILOBYTE, so the two
-                // RAM fields use different units.
-                FreeRAM = ci.AvailablePhysicalMemory;
+                FreeRAM = ci.AvailablePhysicalMemory/KILOBYTE;
             }
         }
 

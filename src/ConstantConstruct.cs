@@ -162,9 +162,8 @@ namespace AutoMate.Constructs.v11
 
 			Utilities.v11.StringManager sm = new Utilities.v11.StringManager();
 			
-			// An empty string skips the flag check, leaving an empty clear value. A null value
-			// throws here because Length is read.
-			if (value.Length > 0)
+			// A null or empty string skips the flag check, leaving that clear value.
+			if (!String.IsNullOrEmpty(value))
 			{
 				String valueWithoutFlag = m_ClearTextValue;
 				// Strips the one-character flag, so "0abc" becomes "abc". A single character has

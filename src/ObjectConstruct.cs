@@ -173,6 +173,8 @@ namespace AutoMate.Constructs.v11
 				// back at their defaults.
 				thePropertyInfo.SetValue(this, newValue, null);
 			}
+			// The clone's lists now belong to this object, so its finalizer must not clear them.
+			GC.SuppressFinalize(theClone);
 			
 		}
 		// __________________________________________________________________________

@@ -132,18 +132,22 @@ namespace AutoMate.Constructs.v11
 			set {m_UseIPFilters = value;}
 		}
 
+		/// <summary>
+		/// Also set on BlockedIPList, which IPShouldBeBlocked reads; the list's own field is not
+		/// saved by either serializer.
+		/// </summary>
 		[DataMember]
 		public IPFilterType BlockListType
 		{
 			get {return m_BlockListType;}
-			set {m_BlockListType = value;}
+			set {m_BlockListType = value; if (m_BlockedIPList != null) m_BlockedIPList.BlockListType = value;}
 		}
 
 		[DataMember]
 		public IPBlocksList BlockedIPList
 		{
 			get {return m_BlockedIPList;}
-			set {m_BlockedIPList = value;}
+			set {m_BlockedIPList = value; if (value != null) value.BlockListType = m_BlockListType;}
 		}
 
 		[DataMember]

@@ -211,6 +211,9 @@ namespace Constructs.Tests
 
 			preferences.DbLogDataSource = "plain";
 			Assert.Equal("plain", preferences.DbLogDataSourceClearValue);
+
+			preferences.DbLogDataSourceClearValue = StringManager.EncryptWithMostAdvanced("Server=logs3;");
+			Assert.Equal("Server=logs3;", preferences.DbLogDataSourceClearValue);
 		}
 
 		[Fact]
@@ -225,6 +228,18 @@ namespace Constructs.Tests
 			Assert.Null(settings.SqlConnectionConstants);
 			Assert.Null(constant.Name);
 			Assert.Null(constant.ClearTextValue);
+
+			ConstantConstruct hidden = new ConstantConstruct { Name = "pw", ClearTextValue = "hush", Hidden = true, Encrypted = true };
+			ConstantConstruct plain = new ConstantConstruct { Name = "dir", ClearTextValue = "C:\\", Comment = "c" };
+			TaskPropertiesConstruct properties = new TaskPropertiesConstruct();
+			properties.Constants.Add(hidden);
+			properties.Constants.Add(plain);
+
+			properties.Dispose();
+
+			Assert.Null(properties.Constants);
+			foreach (ConstantConstruct cleared in new[] { hidden, plain })
+				Assert.Equal(new object[] { null, null, null, null, false, false }, new object[] { cleared.Name, cleared.Value, cleared.Comment, cleared.ID, cleared.Hidden, cleared.Encrypted });
 		}
 	}
 }

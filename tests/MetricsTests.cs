@@ -22,7 +22,7 @@ namespace Constructs.Tests
 				Assert.Equal(new object[] { Environment.ProcessorCount, Environment.MachineName, Environment.OSVersion.ToString(), Environment.Is64BitOperatingSystem, Environment.Is64BitProcess },
 					new object[] { metrics.TotalCores, metrics.ComputerName, metrics.OSVersion, metrics.Is64BitOperatingSystem, metrics.Is64BitProcess });
 				Assert.True(metrics.TotalRAM > 0);
-				Assert.InRange(metrics.FreeRAM, 1UL, metrics.TotalRAM * 1024);
+				Assert.InRange(metrics.FreeRAM, 1UL, metrics.TotalRAM);
 				Assert.InRange(metrics.TotalCPUPercentage, 0, 100);
 				Assert.True(metrics.CPUPercentage >= 0);
 				Assert.True(metrics.WorkingSet > 0);

@@ -12,7 +12,7 @@ namespace Constructs.Tests
 	public class RulesTests
 	{
 		[Fact]
-		public void SortersPutFoldersFirstThenNamesWithinAType()
+		public void SortersPutFoldersFirstThenOrderByName()
 		{
 			FolderConstruct zeta = new FolderConstruct { Name = "Zeta" };
 			FolderConstruct alphaFolder = new FolderConstruct { Name = "Alpha" };
@@ -30,7 +30,13 @@ namespace Constructs.Tests
 			AutomationObjectInfoConstruct folderInfo = new AutomationObjectInfoConstruct(zeta);
 			AutomationObjectInfoConstruct taskInfo = new AutomationObjectInfoConstruct(alpha);
 			Assert.True(new AutomationObjectInfoConstructSorter().Compare(taskInfo, folderInfo) > 0);
-			Assert.Equal(0, new ObjectConstructSorter().Compare(alpha, new WorkFlowConstruct { Name = "Omega" }));
+
+			// Non-folders of different types are ordered by name too.
+			List<ObjectConstruct> mixed = new List<ObjectConstruct> { new WorkFlowConstruct { Name = "Wf2" }, new WorkFlowConstruct { Name = "wf1" },
+				new TaskConstruct { Name = "delta" }, new TaskConstruct { Name = "Alpha" }, new TaskConstruct { Name = "charlie" },
+				new FolderConstruct { Name = "Zeta" }, new FolderConstruct { Name = "beta" } };
+			mixed.Sort(new ObjectConstructSorter());
+			Assert.Equal(new[] { "beta", "Zeta", "Alpha", "charlie", "delta", "wf1", "Wf2" }, mixed.Select(o => o.Name));
 
 			SortedConstructList sorted = new SortedConstructList { { "b", beta }, { "a", alpha }, { "c", zeta } };
 			Assert.Equal(new[] { "a", "b", "c" }, sorted.Keys);

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Net;
 using System.Runtime.Serialization;
 using AutoMate.Constructs.v11;
 using AutoMate.Constructs.v11.Licensing;
@@ -61,6 +62,21 @@ namespace Constructs.Tests
 			Assert.Equal("ann", userCopy.Username);
 			Assert.Equal(user.CipherPassword, userCopy.CipherPassword);
 			Assert.True(userCopy.ValidatePassword("pass"));
+
+			// The lists taken over from the parsed clone survive its finalizer.
+			TaskPropertiesConstruct properties = new TaskPropertiesConstruct();
+			properties.Constants.Add(new ConstantConstruct { Name = "share", ClearTextValue = @"\\fs01\drop", Comment = "drop folder" });
+			TaskPropertiesConstruct loaded = new TaskPropertiesConstruct();
+			loaded.DeserializeFromXmlToThis(properties.SerializeToXml());
+			TaskServicePreferencesConstruct preferences = new TaskServicePreferencesConstruct();
+			preferences.SqlConnectionConstants.Add(new ConstantConstruct { Name = "sql", ClearTextValue = "Server=s;" });
+			TaskServicePreferencesConstruct loadedPreferences = new TaskServicePreferencesConstruct();
+			loadedPreferences.DeserializeFromXmlToThis(preferences.SerializeToXml());
+			GC.Collect();
+			GC.WaitForPendingFinalizers();
+			ConstantConstruct share = (ConstantConstruct)Assert.Single(loaded.Constants);
+			Assert.Equal(new object[] { "share", @"\\fs01\drop", "drop folder" }, new object[] { share.Name, share.Value, share.Comment });
+			Assert.Equal("Server=s;", ((ConstantConstruct)Assert.Single(loadedPreferences.SqlConnectionConstants)).Value);
 		}
 
 		[Fact]
@@ -175,12 +191,14 @@ namespace Constructs.Tests
 				new object[] { preferencesCopy.ServiceUser, preferencesCopy.ProxyHost, preferencesCopy.DbLogDataSourceClearValue, ((ConstantConstruct)preferencesCopy.SqlConnectionConstants[0]).ClearTextValue });
 
 			ServerPropertiesConstruct server = new ServerPropertiesConstruct { ConnectionString = "cs", BlockListType = IPFilterType.Allow };
+			server.BlockedIPList.Add(IPAddress.Parse("10.1.0.0"), IPAddress.Parse("255.255.0.0"));
 			server.Constants.Add(new ConstantConstruct { Name = "c1", ClearTextValue = "v1", Encrypted = true });
 			server.ConfigurationConstruct.EmailServer.ClientSecret = "secret";
 			ServerPropertiesConstruct serverCopy = DataContractRoundTrip(server);
 			ConstantConstruct constantCopy = (ConstantConstruct)Assert.Single(serverCopy.Constants);
 			Assert.Equal(new object[] { "cs", IPFilterType.Allow, "c1", "v1", true, "secret" },
 				new object[] { serverCopy.ConnectionString, serverCopy.BlockListType, constantCopy.Name, constantCopy.ClearTextValue, constantCopy.Encrypted, serverCopy.ConfigurationConstruct.EmailServer.ClientSecret });
+			Assert.Equal(new[] { false, true }, new[] { serverCopy.BlockedIPList.IPShouldBeBlocked(IPAddress.Parse("10.1.2.3")), serverCopy.BlockedIPList.IPShouldBeBlocked(IPAddress.Parse("192.168.0.9")) });
 
 			MainLicenseValidation license = new MainLicenseValidation { ProductSKU = ProductSKU.BPA_Enterprise, ValidationResult = LicenseValidationResult.Success };
 			license.AgentValidations = new List<AgentValidation> { new AgentValidation { CALSize = 5, ValidationResult = LicenseValidationResult.Success }, new AgentValidation() };

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Net;
 using AutoMate.Constructs.v11;
 using AutoMate.Utilities.v11;
 using Xunit;
@@ -19,7 +20,9 @@ namespace Constructs.Tests
 		[Fact]
 		public void ServerSettingsAreSavedEncryptedAndLoadedBack()
 		{
-			ServerPropertiesConstruct server = new ServerPropertiesConstruct { ConnectionString = "Data Source=db;Password=pw;", ServerPort = 9800 };
+			ServerPropertiesConstruct server = new ServerPropertiesConstruct { ConnectionString = "Data Source=db;Password=pw;", ServerPort = 9800, BlockListType = IPFilterType.Allow };
+			server.BlockedIPList.Add(IPAddress.Parse("10.1.0.0"), IPAddress.Parse("255.255.0.0"));
+			Assert.Equal(new[] { false, true }, new[] { server.BlockedIPList.IPShouldBeBlocked(IPAddress.Parse("10.1.2.3")), server.BlockedIPList.IPShouldBeBlocked(IPAddress.Parse("192.168.0.9")) });
 			server.Constants.Add(new ConstantConstruct { Name = "plain", ClearTextValue = "const-value" });
 			server.Constants.Add(new ConstantConstruct { Name = "hidden", ClearTextValue = "hidden-value", Hidden = true });
 			server.SqlConnectionConstants.Add(new ConstantConstruct { Name = "sql", ClearTextValue = "Server=sql;" });
@@ -42,6 +45,7 @@ namespace Constructs.Tests
 			Assert.Equal(new object[] { "plain", "const-value", false }, new object[] { plain.Name, plain.ClearTextValue, plain.Hidden });
 			Assert.Equal(new object[] { "hidden", "hidden-value", true }, new object[] { hidden.Name, hidden.ClearTextValue, hidden.Hidden });
 			Assert.Equal("Server=sql;", ((ConstantConstruct)loaded.SqlConnectionConstants[0]).ClearTextValue);
+			Assert.Equal(new[] { false, true }, new[] { loaded.BlockedIPList.IPShouldBeBlocked(IPAddress.Parse("10.1.2.3")), loaded.BlockedIPList.IPShouldBeBlocked(IPAddress.Parse("192.168.0.9")) });
 		}
 
 		[Fact]

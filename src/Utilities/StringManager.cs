@@ -65,10 +65,13 @@ namespace AutoMate.Utilities.v11
 		}
 
 		/// <summary>
-		/// Same rules as DecryptWithMostAdvanced, for text encrypted with this object ID.
+		/// Same rules as DecryptWithMostAdvanced, for text encrypted with this object ID. Text
+		/// encrypted with the most advanced scheme is decrypted with that scheme.
 		/// </summary>
 		public static string DecryptAutoMateString(string value, string objectID)
 		{
+			if (IsStringEncryptedWithMostAdvanced(value))
+				return DecryptWithMostAdvanced(value);
 			return DecryptOrThrow(value, ObjectIDMarker, objectID);
 		}
 

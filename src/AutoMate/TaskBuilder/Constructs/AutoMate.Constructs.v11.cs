@@ -103,8 +103,7 @@ namespace AutoMate.Constructs.v11
                 ObjectConstruct obj2 = (ObjectConstruct)b;
 
                 // Items of different types are ordered only by whether one of them is a folder.
-                // Folders always sort before non-folders; two different non-folder types compare
-                // as equal (0), so their relative order is left to the sorting algorithm.
+                // Folders always sort before non-folders.
                 if (obj1.Type != obj2.Type)
                 {
                     if (obj1.Type == ConstructType.Folder)
@@ -115,15 +114,11 @@ namespace AutoMate.Constructs.v11
                     {
                         return 1;
                     }
-
-                    // Two non-folder items of different types are treated as equal here whatever
-                    // their names, so names never separate them.
-                    return 0;
                 }
 
-                // Only reached when both items have the same Type, so names are compared only
-                // within one type. The comparison is culture-sensitive and case-aware through
-                // string.CompareTo, and a null Name on obj1 throws.
+                // Two folders, or two non-folders of any types, are ordered by name. The
+                // comparison is culture-sensitive and case-aware through string.CompareTo, and a
+                // null Name on obj1 throws.
                 return (obj1.Name.CompareTo(obj2.Name));
             }
             #endregion
