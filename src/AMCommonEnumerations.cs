@@ -1364,9 +1364,9 @@ namespace AutoMate.Constructs.v11
         /// The enum value and the label resource are paired by this attribute, so a change to
         /// either one changes what the UI shows for that value.
         /// </summary>
-        [AutoMate.Utilities.UI.Attributes.EnumMarkup(ResourceClass = typeof(Automate.Resources.Constructs.R), LabelResource = "EnumLabelHttpProtocolHttp")]
-		Https = 0,
         [AutoMate.Utilities.UI.Attributes.EnumMarkup(ResourceClass = typeof(Automate.Resources.Constructs.R), LabelResource = "EnumLabelHttpProtocolHttps")]
+		Https = 0,
+        [AutoMate.Utilities.UI.Attributes.EnumMarkup(ResourceClass = typeof(Automate.Resources.Constructs.R), LabelResource = "EnumLabelHttpProtocolHttp")]
 		Http = 1
 	}
 	#endregion

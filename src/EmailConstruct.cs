@@ -3,6 +3,7 @@ using System.Collections.ObjectModel;
 using System.Linq;
 using System.Runtime.InteropServices;
 using System.Runtime.Serialization;
+using System.Text.RegularExpressions;
 using System.Xml.Serialization;
 
 namespace AutoMate.Constructs.v11
@@ -203,8 +204,9 @@ namespace AutoMate.Constructs.v11
             else
             {
                 // Escaped "##" pairs are replaced by NUL temporarily so the split ignores them; a
-                // NUL in the input would come back as "#".
-                value = value.Replace(Delimiter + Delimiter, "\0");
+                // NUL in the input would come back as "#". Pairs are taken from the right, so a
+                // value that starts with "#" leaves the delimiter before it single.
+                value = Regex.Replace(value, Delimiter + Delimiter, "\0", RegexOptions.RightToLeft);
 
                 // Empty entries are removed, so an empty field shifts the others and usually fails
                 // the count check below.

@@ -41,14 +41,16 @@ namespace AutoMate.Constructs.v11
                 // result depends only on BlockListType.
                 foreach(IPBlockEntry CurrentBlockEntry in this)
 				{
+					// An entry whose hostname was never resolved has no address and matches nothing.
+					if (CurrentBlockEntry.FilterIPAddress == null)
+						continue;
 					// The bytes are read as a 32-bit integer, so only IPv4 works; IPv6 addresses
-					// only use their first 4 bytes. An entry whose hostname was never resolved has
-					// a null address and throws here.
+					// only use their first 4 bytes.
 					Int32 IntegerToCheckAgainst = BitConverter.ToInt32(IPToCheck.GetAddressBytes(),0);          
 					Int32 IntegerBlockIP = BitConverter.ToInt32(CurrentBlockEntry.FilterIPAddress.GetAddressBytes(),0);          
 					Int32 IntegerBlockSubnet = BitConverter.ToInt32(CurrentBlockEntry.FilterIPSubnet.GetAddressBytes(),0);          
 
-					if((IntegerToCheckAgainst & IntegerBlockSubnet) == IntegerBlockIP)
+					if((IntegerToCheckAgainst & IntegerBlockSubnet) == (IntegerBlockIP & IntegerBlockSubnet))
 					{
 						MatchFound = true;
                         break;
@@ -123,8 +125,9 @@ namespace AutoMate.Constructs.v11
 				IPBlockEntry CurrentBlockEntry = this[Index];
 				// The match is on both address and mask, so the same address with a different mask
 				// counts as a separate entry.
-				if(CurrentBlockEntry.FilterIPAddress.Equals(IPAddressToFind)
-					&& CurrentBlockEntry.FilterIPSubnet.Equals(IPSubnetToFind))
+				// The static Equals lets an unresolved entry, whose address is null, simply not match.
+				if(IPAddress.Equals(CurrentBlockEntry.FilterIPAddress, IPAddressToFind)
+					&& IPAddress.Equals(CurrentBlockEntry.FilterIPSubnet, IPSubnetToFind))
 				{
 					// Found IP Address...return Index # and break out of loop.
 					ReturnValue = Index;
@@ -170,8 +173,8 @@ namespace AutoMate.Constructs.v11
 				for(int Index = 0;Index < this.Count; Index++)
 				{
 					IPBlockEntry CurrentBlockEntry = this[Index];
-					if(CurrentBlockEntry.FilterIPAddress.Equals(IPAddressToFind)
-						&& CurrentBlockEntry.FilterIPSubnet.Equals(IPSubnetToFind))
+					if(IPAddress.Equals(CurrentBlockEntry.FilterIPAddress, IPAddressToFind)
+						&& IPAddress.Equals(CurrentBlockEntry.FilterIPSubnet, IPSubnetToFind))
 					{
 						// Found IP Address...return Index # and break out of loop.
 						ReturnValue = Index;

@@ -70,9 +70,10 @@ namespace AutoMate.Constructs.v11
                 break;
             }
             // retry reaches 0 only when all 100 writes threw. A successful write breaks out with
-            // retry still positive.
+            // retry still positive. The plain connection string is restored before the throw.
             if(retry == 0){
-                throw new System.IO.IOException(System.String.Format("Attempts to write to file '{0}' were unsuccessful.", m_FileName));
+                DecryptFields();
+                throw new System.IO.IOException(System.String.Format("Attempts to write to file '{0}' were unsuccessful.", path));
             }
 
 			// Restores the plain connection string on this instance; the saved file keeps only the

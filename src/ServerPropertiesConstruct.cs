@@ -462,13 +462,15 @@ namespace AutoMate.Constructs.v11
 		#region Instance Methods
 
 		/// <summary>
-		/// Reverses EncryptFields for the connection string and every constant value in both lists.
+		/// Reverses EncryptFields for the connection string, the SMTP password and every constant
+		/// value in both lists.
 		/// Callers must pair the two calls exactly; running either one twice in a row
 		/// double-transforms the values. Both lists must be non-null, or the foreach throws.
 		/// </summary>
 		public void DecryptFields()
 		{
 			ConnectionString = StringManager.DecryptWithMostAdvanced(ConnectionString);
+			SMTPPassword = StringManager.DecryptWithMostAdvanced(SMTPPassword);
 			foreach(ConstantConstruct c in Constants)
 			{
 				c.Value = StringManager.DecryptWithMostAdvanced(c.Value);
@@ -487,6 +489,7 @@ namespace AutoMate.Constructs.v11
 		public void EncryptFields()
 		{
 			ConnectionString = StringManager.EncryptWithMostAdvanced(ConnectionString);
+			SMTPPassword = StringManager.EncryptWithMostAdvanced(SMTPPassword);
 			foreach(ConstantConstruct c in Constants)
 			{
 				c.Value = StringManager.EncryptWithMostAdvanced(c.Value);
@@ -514,10 +517,9 @@ namespace AutoMate.Constructs.v11
 		}
 
 		/// <summary>
-		/// Loads settings from path + filename. If the file is missing or fails to load or
-		/// deserialize, it writes the current in-memory values (the constructor defaults on a fresh
-		/// object) over that file. A corrupt file is therefore replaced silently, and nothing is
-		/// thrown to the caller.
+		/// Loads settings from path + filename. If the file is missing, it writes the current
+		/// in-memory values (the constructor defaults on a fresh object) to that file. A file that
+		/// fails to load or deserialize is left as it is, and the error is thrown to the caller.
 		/// </summary>
 		public void Load(string path, string filename)
 		{
@@ -530,9 +532,8 @@ namespace AutoMate.Constructs.v11
 				}
 				catch (Exception) 
 				{
-					// Any load failure falls through to the save below, overwriting the unreadable
-					// file with the current values.
-					fileExists = false;
+					// The unreadable file still holds the real settings, so it is not overwritten.
+					throw;
 				}
 			}
             if (!fileExists)
@@ -596,20 +597,28 @@ namespace AutoMate.Constructs.v11
 
 		/// <summary>
 		/// Encrypts, serializes, then decrypts again, so the caller's object holds clear values
-		/// afterwards. If serialization throws, DecryptFields is never reached and the object stays
-		/// encrypted; the stream is also not closed on that path.
+		/// afterwards, also when opening the file or serializing throws; the stream is closed on
+		/// every path.
 		/// </summary>
 		public virtual void SaveToXml(string path)
 		{
 			EncryptFields();
-			XmlSerializer xmlSer = new XmlSerializer(typeof(ServerPropertiesConstruct));
-			// FileMode.Create truncates any existing file. The 2096 is the stream buffer size in
-			// bytes.
-			FileStream fileStream = new FileStream(path, FileMode.Create,  FileSystemRights.WriteData, FileShare.Write, 2096, FileOptions.None);
-			xmlSer.Serialize(fileStream, this);
-			fileStream.Flush();
-			fileStream.Close();
-			DecryptFields();
+			try
+			{
+				XmlSerializer xmlSer = new XmlSerializer(typeof(ServerPropertiesConstruct));
+				// FileMode.Create truncates any existing file. The 2096 is the stream buffer size in
+				// bytes.
+				using (FileStream fileStream = new FileStream(path, FileMode.Create,  FileSystemRights.WriteData, FileShare.Write, 2096, FileOptions.None))
+				{
+					xmlSer.Serialize(fileStream, this);
+					fileStream.Flush();
+					fileStream.Close();
+				}
+			}
+			finally
+			{
+				DecryptFields();
+			}
 		}
 		#endregion
 	}

@@ -520,10 +520,10 @@ namespace AutoMate.Constructs.v11
 
         /// <summary>
         /// Plain-text view of the data source. The getter decrypts the stored value and the setter
-        /// encrypts it, so the field keeps only the encrypted form. XmlIgnore keeps the clear text
-        /// out of XML serialization, but DataMember still sends it in data contracts.
+        /// encrypts it, so the field keeps only the encrypted form. XmlIgnore and IgnoreDataMember
+        /// keep the clear text out of XML and data contracts, which carry DbLogDataSource instead.
         /// </summary>
-        [DataMember]
+        [IgnoreDataMember]
         [System.Xml.Serialization.XmlIgnore()]
         public string DbLogDataSourceClearValue
         {

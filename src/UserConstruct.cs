@@ -179,7 +179,10 @@ namespace AutoMate.Constructs.v11
 			string DecryptedPw = StringManager.DecryptWithMostAdvanced(m_Password);
 			if(m_Password == "<!*!>" || DecryptedPw == "<!*!>")
 			{
-				// Active Directory check
+				// Active Directory check. A blank password would make the bind anonymous, which
+				// succeeds without proving who the user is.
+				if(string.IsNullOrEmpty(PasswordToVerify))
+					return false;
 				try
 				{
 					string	strDomain = string.Empty;
@@ -207,8 +210,8 @@ namespace AutoMate.Constructs.v11
 							// Get current domain
 							try
 							{
-								DirectoryEntry root = new DirectoryEntry("LDAP://RootDSE");
-								strDomain = (string)root.Properties["defaultNamingContext"][0];
+								using(DirectoryEntry root = new DirectoryEntry("LDAP://RootDSE"))
+									strDomain = (string)root.Properties["defaultNamingContext"][0];
 							}
 							catch(Exception)
 							{
@@ -219,8 +222,10 @@ namespace AutoMate.Constructs.v11
 						}
 					}
 
-					DirectoryEntry de = new DirectoryEntry("LDAP://" + strDomain, strUsername, PasswordToVerify, AuthenticationTypes.Secure);
-					string name = de.Name.ToString();
+					using(DirectoryEntry de = new DirectoryEntry("LDAP://" + strDomain, strUsername, PasswordToVerify, AuthenticationTypes.Secure))
+					{
+						string name = de.Name.ToString();
+					}
 					return(true);					
 				}
 				catch(Exception)
@@ -231,7 +236,9 @@ namespace AutoMate.Constructs.v11
 			}
 			else
 			{
-				if(m_Password == PasswordToVerify || DecryptedPw == PasswordToVerify)
+				// DecryptedPw is the stored text itself when that is not encrypted, so the stored
+				// cipher text never passes as the password.
+				if(DecryptedPw == PasswordToVerify)
 					return true;
 				else
 					return false;

@@ -114,6 +114,7 @@ namespace Constructs.Tests
 
 			Assert.True(user.ValidatePassword(LocalDirectory.UserPassword));
 			Assert.False(user.ValidatePassword("wrong-password"));
+			Assert.False(user.ValidatePassword(string.Empty));
 			Assert.False(new UserConstruct { Username = "cn=nobody,dc=example,dc=org" + server, CipherPassword = "<!*!>" }.ValidatePassword(LocalDirectory.UserPassword));
 		}
 	}

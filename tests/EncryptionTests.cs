@@ -1,4 +1,7 @@
+using System.IO;
 using System.Linq;
+using System.Runtime.Serialization;
+using System.Text;
 using System.Text.RegularExpressions;
 using AutoMate.Constructs.v11;
 using AutoMate.Constructs.v11.Constructs.CredentialsConnections;
@@ -172,6 +175,7 @@ namespace Constructs.Tests
 			Assert.Equal(string.Empty, user.Password);
 			Assert.True(user.ValidatePassword("right"));
 			Assert.False(user.ValidatePassword("wrong"));
+			Assert.False(user.ValidatePassword(user.CipherPassword));
 			Assert.False(user.ShouldValidateByAD());
 
 			UserConstruct legacy = new UserConstruct { Username = "bob", CipherPassword = "stored-plain" };
@@ -214,6 +218,16 @@ namespace Constructs.Tests
 
 			preferences.DbLogDataSourceClearValue = StringManager.EncryptWithMostAdvanced("Server=logs3;");
 			Assert.Equal("Server=logs3;", preferences.DbLogDataSourceClearValue);
+
+			// A data contract carries the data source only in its stored, encrypted form.
+			DataContractSerializer serializer = new DataContractSerializer(typeof(TaskServicePreferencesConstruct));
+			using (MemoryStream stream = new MemoryStream())
+			{
+				serializer.WriteObject(stream, preferences);
+				Assert.DoesNotContain("Server=logs3;", Encoding.UTF8.GetString(stream.ToArray()));
+				stream.Position = 0;
+				Assert.Equal("Server=logs3;", ((TaskServicePreferencesConstruct)serializer.ReadObject(stream)).DbLogDataSourceClearValue);
+			}
 		}
 
 		[Fact]

@@ -5,6 +5,7 @@ using System.Linq;
 using System.Net;
 using AutoMate.Constructs.v11;
 using AutoMate.Constructs.v11.Licensing;
+using AutoMate.Utilities.UI.Attributes;
 using Xunit;
 
 namespace Constructs.Tests
@@ -70,11 +71,13 @@ namespace Constructs.Tests
 			IPBlocksList list = new IPBlocksList();
 			list.Add(IPAddress.Parse("10.0.0.0"), IPAddress.Parse("255.255.0.0"));
 			list.Add(IPAddress.Parse("192.168.1.5"), IPAddress.Parse("255.255.255.255"));
+			// An entry given as a host address with a network mask stands for the whole network.
+			list.Add(IPAddress.Parse("172.16.5.9"), IPAddress.Parse("255.255.0.0"));
 			Func<string, bool> blocked = address => list.IPShouldBeBlocked(IPAddress.Parse(address));
 
-			Assert.Equal(new[] { true, true, false, false, false }, new[] { "10.0.7.9", "192.168.1.5", "192.168.1.6", "10.1.0.1", "127.0.0.1" }.Select(blocked));
+			Assert.Equal(new[] { true, true, false, false, false, true }, new[] { "10.0.7.9", "192.168.1.5", "192.168.1.6", "10.1.0.1", "127.0.0.1", "172.16.1.1" }.Select(blocked));
 			list.BlockListType = IPFilterType.Allow;
-			Assert.Equal(new[] { false, false, true, true, false }, new[] { "10.0.7.9", "192.168.1.5", "192.168.1.6", "10.1.0.1", "127.0.0.1" }.Select(blocked));
+			Assert.Equal(new[] { false, false, true, true, false, false }, new[] { "10.0.7.9", "192.168.1.5", "192.168.1.6", "10.1.0.1", "127.0.0.1", "172.16.1.1" }.Select(blocked));
 
 			Assert.Equal(1, list.Find(IPAddress.Parse("192.168.1.5")));
 			Assert.Equal(-1, list.Find(IPAddress.Parse("10.0.0.0")));
@@ -89,7 +92,7 @@ namespace Constructs.Tests
 			IPBlocksList list = new IPBlocksList();
 			list.Add("localhost");
 			Assert.Null(list[0].FilterIPAddress);
-			Assert.Throws<NullReferenceException>(() => list.IPShouldBeBlocked(IPAddress.Parse("10.0.0.1")));
+			Assert.False(list.IPShouldBeBlocked(IPAddress.Parse("10.0.0.1")));
 
 			list.ResolveHostnames();
 
@@ -158,6 +161,13 @@ namespace Constructs.Tests
 			Assert.NotEqual(filter.ID, parsed.ID);
 
 			Assert.Equal(string.Empty, new EmailFilter { FieldName = "Subject", FieldValue = " " }.ToAmlString());
+
+			// Each protocol is labelled with its own name.
+			foreach (HttpProtocol protocol in new[] { HttpProtocol.Http, HttpProtocol.Https })
+			{
+				EnumMarkupAttribute markup = (EnumMarkupAttribute)Attribute.GetCustomAttribute(typeof(HttpProtocol).GetField(protocol.ToString()), typeof(EnumMarkupAttribute));
+				Assert.Equal(protocol.ToString().ToUpperInvariant(), markup.ResourceClass.GetProperty(markup.LabelResource).GetValue(null));
+			}
 			Assert.Null("Subject#Contains".ToEmailFilter());
 			Assert.Null("a#b#c#d".ToEmailFilter());
 			Assert.Null("".ToEmailFilter());

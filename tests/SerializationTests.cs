@@ -117,6 +117,7 @@ namespace Constructs.Tests
 				new EmailServerConstruct { Name = "mail", Password = "mp" },
 				new VaultConnectionConstruct { Name = "vault" },
 				new ConfigurationConstruct { Name = "config", EmailServer = new EmailServerConstruct { TenantID = "t" } },
+				new MachineConnConstruct { Name = "machine", Hostname = "host", Port = 9708 },
 			};
 
 			string path = Path.GetTempFileName();
@@ -135,7 +136,9 @@ namespace Constructs.Tests
 					Assert.Equal("{u1}", ((CredentialConstruct)copy[9]).AllowedUsers);
 					Assert.Equal("mp", ((EmailServerConstruct)copy[10]).Password);
 					Assert.Equal("t", ((ConfigurationConstruct)copy[12]).EmailServer.TenantID);
+					Assert.Equal("host", ((MachineConnConstruct)copy[13]).Hostname);
 				}
+				Assert.Equal(9708, ((MachineConnConstruct)DataContractRoundTrip(new ConstructCollection { collection[13] })[0]).Port);
 			}
 			finally
 			{

@@ -20,7 +20,7 @@ namespace Constructs.Tests
 		[Fact]
 		public void ServerSettingsAreSavedEncryptedAndLoadedBack()
 		{
-			ServerPropertiesConstruct server = new ServerPropertiesConstruct { ConnectionString = "Data Source=db;Password=pw;", ServerPort = 9800, BlockListType = IPFilterType.Allow };
+			ServerPropertiesConstruct server = new ServerPropertiesConstruct { ConnectionString = "Data Source=db;Password=pw;", ServerPort = 9800, BlockListType = IPFilterType.Allow, SMTPPassword = "smtp-pw" };
 			server.BlockedIPList.Add(IPAddress.Parse("10.1.0.0"), IPAddress.Parse("255.255.0.0"));
 			Assert.Equal(new[] { false, true }, new[] { server.BlockedIPList.IPShouldBeBlocked(IPAddress.Parse("10.1.2.3")), server.BlockedIPList.IPShouldBeBlocked(IPAddress.Parse("192.168.0.9")) });
 			server.Constants.Add(new ConstantConstruct { Name = "plain", ClearTextValue = "const-value" });
@@ -34,12 +34,15 @@ namespace Constructs.Tests
 			Assert.DoesNotContain("Password=pw", file);
 			Assert.DoesNotContain("const-value", file);
 			Assert.DoesNotContain("Server=sql;", file);
+			Assert.DoesNotContain("smtp-pw", file);
 			Assert.Equal("Data Source=db;Password=pw;", server.ConnectionString);
+			Assert.Throws<DirectoryNotFoundException>(() => server.Save(m_Folder + "missing/server.xml"));
+			Assert.Equal(new[] { "Data Source=db;Password=pw;", "smtp-pw" }, new[] { server.ConnectionString, server.SMTPPassword });
 
 			ServerPropertiesConstruct loaded = new ServerPropertiesConstruct();
 			loaded.Load(m_Folder, "server.xml");
 
-			Assert.Equal(new object[] { "Data Source=db;Password=pw;", 9800 }, new object[] { loaded.ConnectionString, loaded.ServerPort });
+			Assert.Equal(new object[] { "Data Source=db;Password=pw;", 9800, "smtp-pw" }, new object[] { loaded.ConnectionString, loaded.ServerPort, loaded.SMTPPassword });
 			ConstantConstruct plain = (ConstantConstruct)loaded.Constants[0];
 			ConstantConstruct hidden = (ConstantConstruct)loaded.Constants[1];
 			Assert.Equal(new object[] { "plain", "const-value", false }, new object[] { plain.Name, plain.ClearTextValue, plain.Hidden });
@@ -49,7 +52,7 @@ namespace Constructs.Tests
 		}
 
 		[Fact]
-		public void LoadWritesTheCurrentValuesOverAMissingOrUnreadableFile()
+		public void LoadWritesTheCurrentValuesOverAMissingFileButKeepsAnUnreadableOne()
 		{
 			ServerPropertiesConstruct server = new ServerPropertiesConstruct { ServerPort = 9900 };
 			server.Load(m_Folder, "server.xml");
@@ -59,9 +62,8 @@ namespace Constructs.Tests
 
 			File.WriteAllText(m_Folder + "server.xml", "not xml");
 			server.ServerPort = 9901;
-			server.Load(m_Folder, "server.xml");
-			check.LoadFromXml(m_Folder + "server.xml");
-			Assert.Equal(9901, check.ServerPort);
+			Assert.ThrowsAny<Exception>(() => server.Load(m_Folder, "server.xml"));
+			Assert.Equal("not xml", File.ReadAllText(m_Folder + "server.xml"));
 		}
 
 		[Fact]
@@ -82,6 +84,8 @@ namespace Constructs.Tests
 				management.ManagementServerPort = 9800;
 				management.SaveToXml(m_Folder + "management.xml");
 				Assert.DoesNotContain("Password=pw", File.ReadAllText(m_Folder + "management.xml"));
+				Assert.Throws<IOException>(() => management.SaveToXml(m_Folder + "missing/management.xml"));
+				Assert.Equal("Data Source=mgmt;Password=pw;", management.ConnectionString);
 
 				ManagementServerPropertiesConstruct loaded = new ManagementServerPropertiesConstruct();
 				loaded.LoadFromXml(m_Folder + "management.xml");

@@ -826,9 +826,8 @@ namespace AutoMate.Constructs.v11
 
         public override int GetHashCode()
         {
-            // The base here is object, so the hash follows the instance and not the fields used by
-            // Equals.
-            return base.GetHashCode();
+            // Taken from fields that Equals compares, so equal records hash alike.
+            return (TaskID ?? string.Empty).GetHashCode() ^ StepNumber ^ ErrorCode;
         }
     }
 
