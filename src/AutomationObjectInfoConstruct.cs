@@ -100,7 +100,7 @@ namespace AutoMate.Constructs.v11
 			if (ToCopyFrom.Type == ConstructType.Trigger)
 			{
 				// Trigger
-				TriggerConstruct tc = (TriggerConstruct)(object)ToCopyFrom;
+				TriggerConstruct tc = (TriggerConstruct)ToCopyFrom;
 				m_TriggerType=tc.TriggerType;
 			}
 		}

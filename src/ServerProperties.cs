@@ -124,8 +124,7 @@ namespace AutoMate.Constructs.v11
 			System.Type type = GetType();
 			StringReader sr = new StringReader(xml);
 			XmlSerializer xmlSerializer = new XmlSerializer(type);
-			object obj = xmlSerializer.Deserialize(sr);
-			return obj;
+			return xmlSerializer.Deserialize(sr);
 		}
 		#endregion
 		#endregion //Public members
@@ -371,7 +370,7 @@ namespace AutoMate.Constructs.v11
             }
 
 			// get construct
-			ManagementServerPropertiesConstruct myConstruct = (ManagementServerPropertiesConstruct)null;
+			ManagementServerPropertiesConstruct myConstruct = null;
             if (myConstruct == null)
             {
                 ManagementServerPropertiesConstruct construct = new ManagementServerPropertiesConstruct();

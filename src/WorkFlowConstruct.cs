@@ -169,20 +169,16 @@ namespace AutoMate.Constructs.v11
 		/// </summary>
 		public string GetConstructID(string ItemID)
 		{
-			WorkFlowItemConstruct theWFIConstruct;
-			foreach (WorkFlowItemConstruct listWFIConstruct in m_Items)
+			foreach (WorkFlowItemConstruct theWFIConstruct in m_Items)
 			{
-				theWFIConstruct = listWFIConstruct;
 				if (theWFIConstruct.ID == ItemID)
 					return theWFIConstruct.ConstructID;
 			}
 			
-			WorkFlowItemConstruct theWFTConstruct;
 			// Trigger entries are cast to WorkFlowItemConstruct, so they must derive from it or
 			// the loop throws InvalidCastException.
-			foreach (WorkFlowItemConstruct listWFTConstruct in m_Triggers)
+			foreach (WorkFlowItemConstruct theWFTConstruct in m_Triggers)
 			{
-				theWFTConstruct = listWFTConstruct;
 				if (theWFTConstruct.ID == ItemID)
 					return theWFTConstruct.ConstructID;
 			}
@@ -196,76 +192,74 @@ namespace AutoMate.Constructs.v11
 		/// </summary>
 		public void ParseWorkflow()
 		{
-			WorkFlowConstruct theWorkFlowConstruct = (WorkFlowConstruct)this;
-			
-			theWorkFlowConstruct.ItemIDToItem = new Dictionary<string, WorkFlowItemConstruct>();
+			ItemIDToItem = new Dictionary<string, WorkFlowItemConstruct>();
 			// Dictionary.Add throws ArgumentException on a duplicate ID, so IDs must be unique
 			// within each list, and a non-matching element type throws InvalidCastException.
-			foreach (WorkFlowItemConstruct theWFIConstruct in theWorkFlowConstruct.Items)
-				theWorkFlowConstruct.ItemIDToItem.Add(theWFIConstruct.ID, theWFIConstruct);
+			foreach (WorkFlowItemConstruct theWFIConstruct in Items)
+				ItemIDToItem.Add(theWFIConstruct.ID, theWFIConstruct);
 						
-			theWorkFlowConstruct.TriggerItemIDToTriggerItem = new Dictionary<string, WorkFlowTriggerConstruct>();
-			foreach (WorkFlowTriggerConstruct theWFTConstruct in theWorkFlowConstruct.Triggers)
-				theWorkFlowConstruct.TriggerItemIDToTriggerItem.Add(theWFTConstruct.ID, theWFTConstruct);
+			TriggerItemIDToTriggerItem = new Dictionary<string, WorkFlowTriggerConstruct>();
+			foreach (WorkFlowTriggerConstruct theWFTConstruct in Triggers)
+				TriggerItemIDToTriggerItem.Add(theWFTConstruct.ID, theWFTConstruct);
 				
-			theWorkFlowConstruct.LinkIDToLink = new Dictionary<string,WorkFlowLinkConstruct>();
-			foreach (WorkFlowLinkConstruct theWFLConstruct in theWorkFlowConstruct.Links)
-				theWorkFlowConstruct.LinkIDToLink.Add(theWFLConstruct.ID, theWFLConstruct);
+			LinkIDToLink = new Dictionary<string,WorkFlowLinkConstruct>();
+			foreach (WorkFlowLinkConstruct theWFLConstruct in Links)
+				LinkIDToLink.Add(theWFLConstruct.ID, theWFLConstruct);
 				
 			// Every item gets an entry, with an empty list when nothing links to it, so lookups by
 			// item ID never miss for known items.
-			theWorkFlowConstruct.ItemIDToInboundLinks = new Dictionary<string, List<WorkFlowLinkConstruct>>();
+			ItemIDToInboundLinks = new Dictionary<string, List<WorkFlowLinkConstruct>>();
 			// Each link table scans all links for each item, which is items times links
 			// comparisons; 50 items with 200 links means 10,000 checks.
-			foreach (WorkFlowItemConstruct theWFIConstruct in theWorkFlowConstruct.Items)
+			foreach (WorkFlowItemConstruct theWFIConstruct in Items)
 			{
 				List<WorkFlowLinkConstruct> theWFLConstructList = new List<WorkFlowLinkConstruct>();
-				foreach (WorkFlowLinkConstruct theWFLConstruct in theWorkFlowConstruct.Links)
+				foreach (WorkFlowLinkConstruct theWFLConstruct in Links)
 				{
 					// A link whose ends match no item or trigger appears in LinkIDToLink but in no
 					// inbound or outbound list.
 					if (theWFLConstruct.DestinationID == theWFIConstruct.ID)
 						theWFLConstructList.Add(theWFLConstruct);
 				}
-				theWorkFlowConstruct.ItemIDToInboundLinks.Add(theWFIConstruct.ID, theWFLConstructList);
+				ItemIDToInboundLinks.Add(theWFIConstruct.ID, theWFLConstructList);
 			}
 				
-			theWorkFlowConstruct.ItemIDToOutboundLinks = new Dictionary<string, List<WorkFlowLinkConstruct>>();
-			foreach (WorkFlowItemConstruct theWFIConstruct in theWorkFlowConstruct.Items)
+			ItemIDToOutboundLinks = new Dictionary<string, List<WorkFlowLinkConstruct>>();
+			foreach (WorkFlowItemConstruct theWFIConstruct in Items)
 			{
 				List<WorkFlowLinkConstruct> theWFLConstructList = new List<WorkFlowLinkConstruct>();
-				foreach (WorkFlowLinkConstruct theWFLConstruct in theWorkFlowConstruct.Links)
+				foreach (WorkFlowLinkConstruct theWFLConstruct in Links)
 				{
 					if (theWFLConstruct.SourceID == theWFIConstruct.ID)
 						theWFLConstructList.Add(theWFLConstruct);
 				}
-				theWorkFlowConstruct.ItemIDToOutboundLinks.Add(theWFIConstruct.ID, theWFLConstructList);
+				ItemIDToOutboundLinks.Add(theWFIConstruct.ID, theWFLConstructList);
 			}
 								
 			// Triggers get their own inbound and outbound tables; an ID shared by an item and a
 			// trigger would show up in both sets.
-			theWorkFlowConstruct.TriggerItemIDToInboundLinks = new Dictionary<string, List<WorkFlowLinkConstruct>>();
-			foreach (WorkFlowTriggerConstruct theWFTConstruct in theWorkFlowConstruct.Triggers)
+			TriggerItemIDToInboundLinks = new Dictionary<string, List<WorkFlowLinkConstruct>>();
+			foreach (WorkFlowTriggerConstruct theWFTConstruct in Triggers)
 			{
 				List<WorkFlowLinkConstruct> theWFLConstructList = new List<WorkFlowLinkConstruct>();
-				foreach (WorkFlowLinkConstruct theWFLConstruct in theWorkFlowConstruct.Links)
+				foreach (WorkFlowLinkConstruct theWFLConstruct in Links)
 				{
 					if (theWFLConstruct.DestinationID == theWFTConstruct.ID)
 						theWFLConstructList.Add(theWFLConstruct);
 				}
-				theWorkFlowConstruct.TriggerItemIDToInboundLinks.Add(theWFTConstruct.ID, theWFLConstructList);
+				TriggerItemIDToInboundLinks.Add(theWFTConstruct.ID, theWFLConstructList);
 			}
 			
-			theWorkFlowConstruct.TriggerItemIDToOutboundLinks = new Dictionary<string, List<WorkFlowLinkConstruct>>();
-			foreach (WorkFlowTriggerConstruct theWFTConstruct in theWorkFlowConstruct.Triggers)
+			TriggerItemIDToOutboundLinks = new Dictionary<string, List<WorkFlowLinkConstruct>>();
+			foreach (WorkFlowTriggerConstruct theWFTConstruct in Triggers)
 			{
 				List<WorkFlowLinkConstruct> theWFLConstructList = new List<WorkFlowLinkConstruct>();
-				foreach (WorkFlowLinkConstruct theWFLConstruct in theWorkFlowConstruct.Links)
+				foreach (WorkFlowLinkConstruct theWFLConstruct in Links)
 				{
 					if (theWFLConstruct.SourceID == theWFTConstruct.ID)
 						theWFLConstructList.Add(theWFLConstruct);
 				}
-				theWorkFlowConstruct.TriggerItemIDToOutboundLinks.Add(theWFTConstruct.ID, theWFLConstructList);
+				TriggerItemIDToOutboundLinks.Add(theWFTConstruct.ID, theWFLConstructList);
 			}
 			
 		}

@@ -40,9 +40,7 @@ namespace AutoMate.Constructs.v11.Constructs.CredentialsConnections
             else
                 authInfo = authorizationInformation;
 
-            CyberArkConnectionConstruct cyberArkCONSTRUCT = JsonConvert.DeserializeObject<CyberArkConnectionConstruct>(authInfo);
-
-            return cyberArkCONSTRUCT;
+            return JsonConvert.DeserializeObject<CyberArkConnectionConstruct>(authInfo);
         }
 
         /// <summary>

@@ -99,18 +99,15 @@ namespace AutoMate.Constructs.v11
             /// </summary>
             public int Compare(ObjectConstruct a, ObjectConstruct b)
             {
-                ObjectConstruct obj1 = (ObjectConstruct)a;
-                ObjectConstruct obj2 = (ObjectConstruct)b;
-
                 // Items of different types are ordered only by whether one of them is a folder.
                 // Folders always sort before non-folders.
-                if (obj1.Type != obj2.Type)
+                if (a.Type != b.Type)
                 {
-                    if (obj1.Type == ConstructType.Folder)
+                    if (a.Type == ConstructType.Folder)
                     {
                         return -1;
                     }
-                    else if (obj2.Type == ConstructType.Folder)
+                    else if (b.Type == ConstructType.Folder)
                     {
                         return 1;
                     }
@@ -118,8 +115,8 @@ namespace AutoMate.Constructs.v11
 
                 // Two folders, or two non-folders of any types, are ordered by name. The
                 // comparison is culture-sensitive and case-aware through string.CompareTo, and a
-                // null Name on obj1 throws.
-                return (obj1.Name.CompareTo(obj2.Name));
+                // null Name on the first item throws.
+                return (a.Name.CompareTo(b.Name));
             }
             #endregion
         }
@@ -129,14 +126,11 @@ namespace AutoMate.Constructs.v11
 
             public int Compare(AutomationConstruct a, AutomationConstruct b)
             {
-                // The arguments are upcast so the folder-first, then-by-name rule lives in one
-                // place in ObjectConstructSorter.
-                ObjectConstruct obj1 = (ObjectConstruct)a;
-                ObjectConstruct obj2 = (ObjectConstruct)b;
+                // The folder-first, then-by-name rule lives in one place in ObjectConstructSorter.
                 // A new sorter is created on every comparison; it holds no state, so sharing one
                 // instance would give the same result.
                 ObjectConstructSorter sorter = new ObjectConstructSorter();
-                return sorter.Compare(obj1, obj2);
+                return sorter.Compare(a, b);
             }
             #endregion
         }
@@ -149,10 +143,8 @@ namespace AutoMate.Constructs.v11
             {
                 // Same delegation as AutomationConstructSorter, so both item kinds sort by one
                 // rule.
-                ObjectConstruct obj1 = (ObjectConstruct)a;
-                ObjectConstruct obj2 = (ObjectConstruct)b;
                 ObjectConstructSorter sorter = new ObjectConstructSorter();
-                return sorter.Compare(obj1, obj2);
+                return sorter.Compare(a, b);
             }
             #endregion
         }
