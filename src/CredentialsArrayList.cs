@@ -102,7 +102,7 @@ namespace AutoMate.Constructs.v11
         /// </summary>
         public List<CredentialConstruct> GetCredentialListForAllowedUsers(string usersIds)
         {
-            var constr1List = new List<CredentialConstruct>();
+            var credentialList = new List<CredentialConstruct>();
             List<string> usersIdStringList = usersIds.Split(',').ToList();
             foreach (var item in this)
             {
@@ -111,14 +111,14 @@ namespace AutoMate.Constructs.v11
                     var cc = (CredentialConstruct)item;
                     if (usersIdStringList.Contains("{6AD627E8-373B-4104-81B7-9670A9D2F430}"))
                     {
-                        constr1List.Add(cc);
+                        credentialList.Add(cc);
                     }
                     else
                     {
                         List<string> stringList = cc.AllowedUsers.Split(',').ToList();
                         if (stringList.Contains("{CF0A8EFD-08A7-47b1-9A2A-335B743D284A}"))
                         {
-                            constr1List.Add(cc);
+                            credentialList.Add(cc);
                         }
                         else
                         {
@@ -126,7 +126,7 @@ namespace AutoMate.Constructs.v11
                             {
                                 if (stringList.Contains(userId))
                                 {
-                                    constr1List.Add(cc);
+                                    credentialList.Add(cc);
                                     break;
                                 }
                             }
@@ -134,7 +134,7 @@ namespace AutoMate.Constructs.v11
                     }
                 }
             }
-            return constr1List;
+            return credentialList;
         }
     }
 }

@@ -49,11 +49,11 @@ namespace AutoMate.Constructs.v11.Constructs.CredentialsConnections
         /// </summary>
         public static string SerializeObject(CyberArkConnectionConstruct cyberArkConnectionConstruct)
         {
-            string serializedCObject = String.Empty;
+            string serializedConstruct = String.Empty;
             if (cyberArkConnectionConstruct != null)
-                serializedCObject = JsonConvert.SerializeObject(cyberArkConnectionConstruct);
+                serializedConstruct = JsonConvert.SerializeObject(cyberArkConnectionConstruct);
 
-            return serializedCObject;
+            return serializedConstruct;
         }
     }
 }
