@@ -65,12 +65,9 @@ namespace AutoMate.Constructs.v11
         /// </summary>
         protected CountLimitationType m_ConcurrencyType = CountLimitationType.AlwaysRun;
         protected PriorityAction m_PriorityAction = PriorityAction.Queue;
-        protected int m_PriorityWaitTimeOut = 0;
+        protected int m_PriorityWaitTimeOut = PRIORITY_WAIT_TIMEOUT_DEFAULT;
         protected WorkflowFailureAction m_WorkflowFailureAction = WorkflowFailureAction.Fail;
-        /// <summary>
-        /// Uses the same -1 as CONCURRENT_WORKFLOW_COUNT_DEFAULT.
-        /// </summary>
-        protected int m_MaxWorkflowInstances = -1;
+        protected int m_MaxWorkflowInstances = CONCURRENT_WORKFLOW_COUNT_DEFAULT;
         protected bool m_PriorityPropertiesSpecified = false;
         protected string m_PriorityPropertiesInheritancePath = string.Empty;
 
