@@ -102,7 +102,7 @@ namespace AutoMate.Constructs.v11
 
         protected TriggerType m_TriggerType = TriggerType.Undefined;
         [DataMember]
-        public new TriggerType TriggerType
+        public TriggerType TriggerType
         {
             get { return m_TriggerType; }
             set { m_TriggerType = value; }
