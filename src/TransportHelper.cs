@@ -304,14 +304,14 @@ namespace AutoMate.Constructs.v11
         /// Secure the email trigger constrcuts based on the decryption parameter.
         /// </summary>
         /// <param name="trigger"></param>
-        /// <param name="isDecrpyt"></param>
-        public static void SecureEmailTrigger(EmailTriggerConstruct trigger, bool isDecrpyt = false)
+        /// <param name="isDecrypt"></param>
+        public static void SecureEmailTrigger(EmailTriggerConstruct trigger, bool isDecrypt = false)
         {
             // Secures every credential and proxy field of an email trigger in place; a null
             // trigger is ignored and empty fields are skipped.
             if (trigger != null)
             {
-                if (isDecrpyt)
+                if (isDecrypt)
                 {
                     if (!string.IsNullOrEmpty(trigger.UserName))
                         trigger.UserName = StringManager.DecryptWithMostAdvanced(trigger.UserName);
